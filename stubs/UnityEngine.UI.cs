@@ -1,0 +1,2 @@
+// Stand-in for Unity's UI namespace.
+namespace UnityEngine.UI { }
