@@ -22,9 +22,8 @@ public class ScriptOndaDetect3 : MonoBehaviour
     {
         sound.clip = Alarma;
         sound.Play();
-        // Each hit makes the current spot the return point; time is not reset, so a hit mid-trip
-        // shortens the outbound leg.
         basePosition = transform.position;
+            time = 0;
             speed = 5f;
             PuedoMoverme = true;
         

@@ -50,5 +50,7 @@ public class ScriptTests
         Frames(onda3, 1);
         onda3.SendMessage("OnTriggerEnter2D", new GameObject { tag = "Tierra" }.AddComponent<Collider2D>());
         Assert.AreEqual(-2.75f, Frames(onda3, 10));
+        onda3.SendMessage("OnParticleCollision", new GameObject());
+        Assert.AreEqual(-1.5f, Frames(onda3, 1));
     }
 }
