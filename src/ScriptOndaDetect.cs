@@ -14,9 +14,8 @@ public class ScriptOndaDetect : MonoBehaviour {
         {
         Debug.Log(" holi1");
         // Each hit nudges left by 3 * deltaTime, about 0.05 units at 60 fps.
-        Vector3 vector3 = new Vector3(-1, 0, 0);
         PuedoMoverme = true;
-            GetComponent<Transform>().position += vector3 * 3 * Time.deltaTime;
+            GetComponent<Transform>().position += new Vector3(-1, 0, 0) * 3 * Time.deltaTime;
 
     }
 	// Update is called once per frame
